@@ -46,7 +46,7 @@ namespace ObmeVia
 		{
 			// Writes next to the executing assembly, replacing any existing file, in the system
 			// default encoding.
-			XmlTextWriter tw = new XmlTextWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\" + UserSettings.FILENAME, Encoding.Default);	
+			XmlTextWriter tw = new XmlTextWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + UserSettings.FILENAME, Encoding.Default);	
 			return tw;
 		}
 
@@ -56,7 +56,7 @@ namespace ObmeVia
 		/// <returns></returns>
 		public static XmlTextReader GetFileStreamForReading()
 		{
-			XmlTextReader tr = new XmlTextReader(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\" + UserSettings.FILENAME);
+			XmlTextReader tr = new XmlTextReader(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + UserSettings.FILENAME);
 			// With no resolver, DTDs and external entities are not fetched while reading.
 			tr.XmlResolver = null;
 

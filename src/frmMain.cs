@@ -652,7 +652,7 @@ namespace ObmeVia
 			// 
 			this.btnOne.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnOne.Location = new System.Drawing.Point(24, 216);
-			this.btnOne.Size = new System.Drawing.Size(32, 20);
+			this.btnOne.Size = new System.Drawing.Size(32, 23);
 			this.btnOne.Text = "1";
 			this.btnOne.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -660,7 +660,7 @@ namespace ObmeVia
 			// 
 			this.btnZero.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnZero.Location = new System.Drawing.Point(24, 240);
-			this.btnZero.Size = new System.Drawing.Size(32, 20);
+			this.btnZero.Size = new System.Drawing.Size(32, 23);
 			this.btnZero.Text = "0";
 			this.btnZero.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -668,7 +668,7 @@ namespace ObmeVia
 			// 
 			this.btnDecimal.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnDecimal.Location = new System.Drawing.Point(60, 240);
-			this.btnDecimal.Size = new System.Drawing.Size(32, 20);
+			this.btnDecimal.Size = new System.Drawing.Size(32, 23);
 			this.btnDecimal.Text = ".";
 			this.btnDecimal.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -676,7 +676,7 @@ namespace ObmeVia
 			// 
 			this.btnTwo.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnTwo.Location = new System.Drawing.Point(60, 216);
-			this.btnTwo.Size = new System.Drawing.Size(32, 20);
+			this.btnTwo.Size = new System.Drawing.Size(32, 23);
 			this.btnTwo.Text = "2";
 			this.btnTwo.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -684,7 +684,7 @@ namespace ObmeVia
 			// 
 			this.btnThree.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnThree.Location = new System.Drawing.Point(96, 216);
-			this.btnThree.Size = new System.Drawing.Size(32, 20);
+			this.btnThree.Size = new System.Drawing.Size(32, 23);
 			this.btnThree.Text = "3";
 			this.btnThree.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -692,7 +692,7 @@ namespace ObmeVia
 			// 
 			this.btnFour.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnFour.Location = new System.Drawing.Point(24, 192);
-			this.btnFour.Size = new System.Drawing.Size(32, 20);
+			this.btnFour.Size = new System.Drawing.Size(32, 23);
 			this.btnFour.Text = "4";
 			this.btnFour.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -700,7 +700,7 @@ namespace ObmeVia
 			// 
 			this.btnFive.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnFive.Location = new System.Drawing.Point(60, 192);
-			this.btnFive.Size = new System.Drawing.Size(32, 20);
+			this.btnFive.Size = new System.Drawing.Size(32, 23);
 			this.btnFive.Text = "5";
 			this.btnFive.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -708,7 +708,7 @@ namespace ObmeVia
 			// 
 			this.btnSix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnSix.Location = new System.Drawing.Point(96, 192);
-			this.btnSix.Size = new System.Drawing.Size(32, 20);
+			this.btnSix.Size = new System.Drawing.Size(32, 23);
 			this.btnSix.Text = "6";
 			this.btnSix.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -716,7 +716,7 @@ namespace ObmeVia
 			// 
 			this.btnSeven.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnSeven.Location = new System.Drawing.Point(24, 168);
-			this.btnSeven.Size = new System.Drawing.Size(32, 20);
+			this.btnSeven.Size = new System.Drawing.Size(32, 23);
 			this.btnSeven.Text = "7";
 			this.btnSeven.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -724,7 +724,7 @@ namespace ObmeVia
 			// 
 			this.btnEight.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnEight.Location = new System.Drawing.Point(60, 168);
-			this.btnEight.Size = new System.Drawing.Size(32, 20);
+			this.btnEight.Size = new System.Drawing.Size(32, 23);
 			this.btnEight.Text = "8";
 			this.btnEight.Click += new System.EventHandler(this.btnZero_Click);
 			// 
@@ -732,91 +732,91 @@ namespace ObmeVia
 			// 
 			this.btnNine.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnNine.Location = new System.Drawing.Point(96, 168);
-			this.btnNine.Size = new System.Drawing.Size(32, 20);
+			this.btnNine.Size = new System.Drawing.Size(32, 23);
 			this.btnNine.Text = "9";
 			this.btnNine.Click += new System.EventHandler(this.btnZero_Click);
 			// 
 			// btnDrop
 			// 
 			this.btnDrop.Location = new System.Drawing.Point(20, 96);
-			this.btnDrop.Size = new System.Drawing.Size(62, 20);
+			this.btnDrop.Size = new System.Drawing.Size(62, 23);
 			this.btnDrop.Text = "Drop";
 			this.btnDrop.Click += new System.EventHandler(this.btnDrop_Click);
 			// 
 			// btnSwap
 			// 
 			this.btnSwap.Location = new System.Drawing.Point(88, 96);
-			this.btnSwap.Size = new System.Drawing.Size(62, 20);
+			this.btnSwap.Size = new System.Drawing.Size(62, 23);
 			this.btnSwap.Text = "Swap";
 			this.btnSwap.Click += new System.EventHandler(this.btnSwap_Click);
 			// 
 			// btnClear
 			// 
 			this.btnClear.Location = new System.Drawing.Point(156, 96);
-			this.btnClear.Size = new System.Drawing.Size(62, 20);
+			this.btnClear.Size = new System.Drawing.Size(62, 23);
 			this.btnClear.Text = "Clear";
 			this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
 			// 
 			// btnEnter
 			// 
 			this.btnEnter.Location = new System.Drawing.Point(20, 144);
-			this.btnEnter.Size = new System.Drawing.Size(62, 20);
+			this.btnEnter.Size = new System.Drawing.Size(62, 23);
 			this.btnEnter.Text = "Enter";
 			this.btnEnter.Click += new System.EventHandler(this.btnEnter_Click);
 			// 
 			// btnChangeSign
 			// 
 			this.btnChangeSign.Location = new System.Drawing.Point(20, 120);
-			this.btnChangeSign.Size = new System.Drawing.Size(62, 20);
+			this.btnChangeSign.Size = new System.Drawing.Size(62, 23);
 			this.btnChangeSign.Text = "Ch Sign";
 			this.btnChangeSign.Click += new System.EventHandler(this.btnChangeSign_Click);
 			// 
 			// btnSquareRoot
 			// 
 			this.btnSquareRoot.Location = new System.Drawing.Point(88, 120);
-			this.btnSquareRoot.Size = new System.Drawing.Size(62, 20);
+			this.btnSquareRoot.Size = new System.Drawing.Size(62, 23);
 			this.btnSquareRoot.Text = "Sqrt";
 			this.btnSquareRoot.Click += new System.EventHandler(this.btnSquareRoot_Click);
 			// 
 			// btnReciprocal
 			// 
 			this.btnReciprocal.Location = new System.Drawing.Point(88, 144);
-			this.btnReciprocal.Size = new System.Drawing.Size(62, 20);
+			this.btnReciprocal.Size = new System.Drawing.Size(62, 23);
 			this.btnReciprocal.Text = "Recip";
 			this.btnReciprocal.Click += new System.EventHandler(this.btnReciprocal_Click);
 			// 
 			// btnSquare
 			// 
 			this.btnSquare.Location = new System.Drawing.Point(156, 144);
-			this.btnSquare.Size = new System.Drawing.Size(62, 20);
+			this.btnSquare.Size = new System.Drawing.Size(62, 23);
 			this.btnSquare.Text = "X^2";
 			this.btnSquare.Click += new System.EventHandler(this.btnSquare_Click);
 			// 
 			// btnRaise
 			// 
 			this.btnRaise.Location = new System.Drawing.Point(172, 168);
-			this.btnRaise.Size = new System.Drawing.Size(44, 20);
+			this.btnRaise.Size = new System.Drawing.Size(44, 23);
 			this.btnRaise.Text = "Y^X";
 			this.btnRaise.Click += new System.EventHandler(this.btnRaise_Click);
 			// 
 			// btnPercent
 			// 
 			this.btnPercent.Location = new System.Drawing.Point(172, 192);
-			this.btnPercent.Size = new System.Drawing.Size(44, 20);
+			this.btnPercent.Size = new System.Drawing.Size(44, 23);
 			this.btnPercent.Text = "%";
 			this.btnPercent.Click += new System.EventHandler(this.btnPercent_Click);
 			// 
 			// btnFactorial
 			// 
 			this.btnFactorial.Location = new System.Drawing.Point(172, 216);
-			this.btnFactorial.Size = new System.Drawing.Size(44, 20);
+			this.btnFactorial.Size = new System.Drawing.Size(44, 23);
 			this.btnFactorial.Text = "n!";
 			this.btnFactorial.Click += new System.EventHandler(this.btnFactorial_Click);
 			// 
 			// btnPie
 			// 
 			this.btnPie.Location = new System.Drawing.Point(172, 240);
-			this.btnPie.Size = new System.Drawing.Size(44, 20);
+			this.btnPie.Size = new System.Drawing.Size(44, 23);
 			this.btnPie.Text = "Pi";
 			this.btnPie.Click += new System.EventHandler(this.btnPie_Click);
 			// 
@@ -824,7 +824,7 @@ namespace ObmeVia
 			// 
 			this.btnDivide.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnDivide.Location = new System.Drawing.Point(132, 168);
-			this.btnDivide.Size = new System.Drawing.Size(32, 20);
+			this.btnDivide.Size = new System.Drawing.Size(32, 23);
 			this.btnDivide.Text = "/";
 			this.btnDivide.Click += new System.EventHandler(this.btnDivide_Click);
 			// 
@@ -832,7 +832,7 @@ namespace ObmeVia
 			// 
 			this.btnMinus.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnMinus.Location = new System.Drawing.Point(132, 216);
-			this.btnMinus.Size = new System.Drawing.Size(32, 20);
+			this.btnMinus.Size = new System.Drawing.Size(32, 23);
 			this.btnMinus.Text = "-";
 			this.btnMinus.Click += new System.EventHandler(this.btnMinus_Click);
 			// 
@@ -840,7 +840,7 @@ namespace ObmeVia
 			// 
 			this.btnPlus.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnPlus.Location = new System.Drawing.Point(132, 240);
-			this.btnPlus.Size = new System.Drawing.Size(32, 20);
+			this.btnPlus.Size = new System.Drawing.Size(32, 23);
 			this.btnPlus.Text = "+";
 			this.btnPlus.Click += new System.EventHandler(this.btnPlus_Click);
 			// 
@@ -848,21 +848,21 @@ namespace ObmeVia
 			// 
 			this.btnMultiply.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.btnMultiply.Location = new System.Drawing.Point(132, 192);
-			this.btnMultiply.Size = new System.Drawing.Size(32, 20);
+			this.btnMultiply.Size = new System.Drawing.Size(32, 23);
 			this.btnMultiply.Text = "*";
 			this.btnMultiply.Click += new System.EventHandler(this.btnMultiply_Click);
 			// 
 			// btnBackSpace
 			// 
 			this.btnBackSpace.Location = new System.Drawing.Point(96, 240);
-			this.btnBackSpace.Size = new System.Drawing.Size(32, 20);
+			this.btnBackSpace.Size = new System.Drawing.Size(32, 23);
 			this.btnBackSpace.Text = "<<";
 			this.btnBackSpace.Click += new System.EventHandler(this.btnBackSpace_Click);
 			// 
 			// btnClearAll
 			// 
 			this.btnClearAll.Location = new System.Drawing.Point(156, 120);
-			this.btnClearAll.Size = new System.Drawing.Size(62, 20);
+			this.btnClearAll.Size = new System.Drawing.Size(62, 23);
 			this.btnClearAll.Text = "Clear All";
 			this.btnClearAll.Click += new System.EventHandler(this.btnClearAll_Click);
 			// 
@@ -885,6 +885,7 @@ namespace ObmeVia
 			// 
 			// frmMain
 			// 
+			this.ClientSize = new System.Drawing.Size(240, 268);
 			this.Controls.Add(this.txtEntry);
 			this.Controls.Add(this.lstVariables);
 			this.Controls.Add(this.btnBackSpace);
@@ -2481,7 +2482,7 @@ namespace ObmeVia
 			{
 				lstVariables.SelectedIndex = 0;
 				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ToOctal(o);
+				lstVariables.Items[0] = Fuctions.ToDecimal(o);
 			}
 			catch
 			{

@@ -150,7 +150,7 @@ namespace ObmeVia
 					// Opened writable so the key below can be created. The code is stored only
 					// after it has passed validation.
 					OpenNETCF.Win32.RegistryKey myt = t.OpenSubKey(@"\software", true);
-					OpenNETCF.Win32.RegistryKey key = myt.CreateSubKey("EldaTorSystems");
+					OpenNETCF.Win32.RegistryKey key = myt.CreateSubKey("cysatia");
 					key.SetValue("RegistrationCodeUltraCalc", txtRegistrationCode.Text);
 					key.Close();
 					myt.Close();

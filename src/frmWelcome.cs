@@ -62,7 +62,7 @@ namespace ObmeVia
 			// btnRegister
 			// 
 			this.btnRegister.Location = new System.Drawing.Point(44, 184);
-			this.btnRegister.Size = new System.Drawing.Size(152, 20);
+			this.btnRegister.Size = new System.Drawing.Size(152, 23);
 			this.btnRegister.Text = "Enter Registration Code";
 			this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
 			// 
