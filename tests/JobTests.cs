@@ -323,8 +323,10 @@ namespace ObmeVia.Tests
 			ArrayList captions = Driver.Watching(delegate { register.PerformClick(); }, answer);
 			Assert.AreEqual(new string[] {"Register", "Registration Failed"}, captions.ToArray());
 
-			// The welcome screen's button opens the same form; the welcome closes itself after.
+			// The welcome screen's button opens the same form; its countdown, held here until the
+			// button is pressed, restarts after the refusal and closes it.
 			frmWelcome welcome = new frmWelcome();
+			((System.Windows.Forms.Timer) Driver.Field(welcome, "TimerClose")).Enabled = false;
 			welcome.Load += delegate { welcome.BeginInvoke(new MethodInvoker(delegate { Driver.Press(welcome, "btnRegister"); })); };
 			captions = Driver.Watching(delegate { welcome.ShowDialog(); }, answer);
 			Assert.AreEqual(new string[] {"Welcome", "Register", "Registration Failed"}, captions.ToArray());
