@@ -12,11 +12,13 @@ namespace ObmeVia
 		/// keygen is a space-separated postfix expression, evaluated once for each character of
 		/// name with i the character's index, c its character code and key the value so far (0 at
 		/// the start); each result becomes the new key. Operators are +, * and == (1 when equal,
-		/// else 0); any other token is a number. Returns the final key in decimal, "0" for an
-		/// empty name.
+		/// else 0); any other token is a number. Returns the final key in decimal, and null for an
+		/// empty name, so that no code is accepted without a name.
 		/// </summary>
 		public static string GenCode(string name, string keygen)
 		{
+			if (name.Length == 0)
+				return null;
 			long key = 0;
 			string[] tokens = keygen.Split(new char[] {' '}, StringSplitOptions.RemoveEmptyEntries);
 			for (int i = 0; i < name.Length; i++)

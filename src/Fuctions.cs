@@ -108,8 +108,8 @@ namespace ObmeVia
 		}
 		
 		/// <summary>
-		/// Returns the sum of squared deviations from the mean without dividing by the count:
-		/// "1,2,3" gives 1 + 0 + 1 = 2.
+		/// Returns the mean of the squared deviations from the mean:
+		/// "1,2,3" gives (1 + 0 + 1) / 3, about 0.667.
 		/// </summary>
 		public static string Variance(string all)
 		{
@@ -136,11 +136,11 @@ namespace ObmeVia
 				total = total + Math.Pow ((double) list2[i] - mn, 2); 
 			}
 			
-			return System.Convert.ToString(total);
+			return System.Convert.ToString(total / list2.Count);
 		}
 
 		/// <summary>
-		/// Square root of Variance's result, so "1,2,3" gives about 1.414.
+		/// Square root of Variance's result, so "1,2,3" gives about 0.816.
 		/// </summary>
 		public static string StandardDeviation(string all)
 		{

@@ -1001,7 +1001,7 @@ namespace ObmeVia
 				}
 
 				// This check runs even when a read failed, using the defaults. That case counts as
-				// unregistered unless the code validates against them.
+				// unregistered, since no code validates against an empty owner name.
 				if (!Global.ValidateCode(code,m))
 				{
 					// Not registered, so offer a Register menu item

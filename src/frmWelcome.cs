@@ -17,10 +17,10 @@ namespace ObmeVia
 		private System.Windows.Forms.Label lblSeconds;
 		private System.Windows.Forms.Label label2;
 		/// <summary>
-		/// Starts at 0 and only counts down, so the first tick, about 256 ms in, takes it to -1 and
-		/// closes the form.
+		/// Starts at 10 and counts down once a tick, about every 256 ms; the tick that takes it to
+		/// -1 closes the form, about 3 s after it opens.
 		/// </summary>
-		private int _seconds = 0;
+		private int _seconds = 10;
 
 		public frmWelcome()
 		{

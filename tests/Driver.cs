@@ -167,13 +167,13 @@ namespace ObmeVia.Tests
 		}
 
 		/// <summary>
-		/// Gives the stand-in registry a device owner name, UTF-16 with its trailing NUL as on
+		/// Gives the stand-in registry a device owner name, UTF-16 followed by two NULs as on
 		/// the device, and optionally a stored registration code.
 		/// </summary>
 		public static void SetRegistry(string owner, string code)
 		{
 			RegistryKey key = Registry.CurrentUser.CreateSubKey(@"ControlPanel\Owner");
-			key.SetValue("Owner", System.Text.Encoding.Unicode.GetBytes(owner + "\0"));
+			key.SetValue("Owner", System.Text.Encoding.Unicode.GetBytes(owner + "\0\0"));
 			key.Close();
 			if (code != null)
 			{

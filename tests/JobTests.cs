@@ -148,7 +148,7 @@ namespace ObmeVia.Tests
 		public void StatisticsMenu()
 		{
 			string[] menus = {"mnuMean", "mnuMedian", "mnuVariance", "mnuStandardDeviation"};
-			double[] expected = {2.5, 2.5, 5, Math.Sqrt(5)};
+			double[] expected = {2.5, 2.5, 1.25, Math.Sqrt(1.25)};
 			for (int i = 0; i < menus.Length; i++)
 			{
 				Driver.Run(main, "1", "btnEnter");

@@ -53,8 +53,8 @@ namespace ObmeVia.Tests
 			Assert.AreEqual("2.5", Fuctions.Median("4,1,3,2,"));
 			Assert.AreEqual("3", Fuctions.Median("5,1,3,"));
 			Assert.AreEqual(double.NaN.ToString(), Fuctions.Median(""));
-			Assert.AreEqual(2, Convert.ToDouble(Fuctions.Variance("1,2,3,")), 1e-12);
-			Assert.AreEqual(Math.Sqrt(2), Convert.ToDouble(Fuctions.StandardDeviation("1,2,3,")), 1e-12);
+			Assert.AreEqual(2 / 3.0, Convert.ToDouble(Fuctions.Variance("1,2,3,")), 1e-12);
+			Assert.AreEqual(Math.Sqrt(2 / 3.0), Convert.ToDouble(Fuctions.StandardDeviation("1,2,3,")), 1e-12);
 		}
 
 		[Test]
@@ -125,17 +125,40 @@ namespace ObmeVia.Tests
 		public void ValidateCodeRefusesWrongCodes()
 		{
 			Assert.IsFalse(Global.ValidateCode("12345", "Ann"));
-			Assert.IsFalse(Global.ValidateCode("000", ""));
+			Assert.IsFalse(Global.ValidateCode("0", ""));
 		}
 
 		[Test]
 		public void GenCodeEvaluatesTheKeygenForEachCharacter()
 		{
 			// A keygen of the test's own: the sum of each character code times its index.
-			Assert.AreEqual("0", DynaReg.GenCode("", "c i * key +"));
+			Assert.IsNull(DynaReg.GenCode("", "c i * key +"));
 			Assert.AreEqual(((int) 'B' + 2 * (int) 'C').ToString(), DynaReg.GenCode("ABC", "c i * key +"));
 			// == gives 1 when equal, else 0: this one counts the characters equal to 'A'.
 			Assert.AreEqual("2", DynaReg.GenCode("ABA", "c 65 == key +"));
+		}
+
+		/// <summary>
+		/// The welcome screen counts down from 9 and closes itself after a few seconds; a timer
+		/// of the test's own closes it at 10 s if it has not.
+		/// </summary>
+		[Test]
+		public void WelcomeCountsDownThenClosesItself()
+		{
+			frmWelcome welcome = new frmWelcome();
+			ArrayList shown = new ArrayList();
+			((System.Windows.Forms.Label) Driver.Field(welcome, "lblSeconds")).TextChanged += delegate(object sender, EventArgs e) { shown.Add(((System.Windows.Forms.Label) sender).Text); };
+			System.Windows.Forms.Timer limit = new System.Windows.Forms.Timer();
+			limit.Interval = 10000;
+			limit.Tick += delegate { limit.Stop(); welcome.Close(); };
+			limit.Start();
+			DateTime opened = DateTime.Now;
+			welcome.ShowDialog();
+			double seconds = (DateTime.Now - opened).TotalSeconds;
+			limit.Dispose();
+			welcome.Dispose();
+			Assert.AreEqual("9", shown[0]);
+			Assert.IsTrue(seconds > 1 && seconds < 9.5, seconds.ToString());
 		}
 
 		[Test]
