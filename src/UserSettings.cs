@@ -129,10 +129,15 @@ namespace ObmeVia
 			UserSettings settings = null;			
 	
 			XmlSerializer serial = new XmlSerializer(typeof(UserSettings));
-			settings = (UserSettings)serial.Deserialize(inputStream);
-
-			// The reader passed in is closed here.
-			inputStream.Close();
+			try
+			{
+				settings = (UserSettings)serial.Deserialize(inputStream);
+			}
+			finally
+			{
+				// The reader passed in is closed here, also when it cannot be read.
+				inputStream.Close();
+			}
 			return settings;
 		}
 	}

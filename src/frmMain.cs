@@ -1096,12 +1096,14 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = i;
 
-				if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+				if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 			}
 
-			// Existing items are rebuilt from their display text joined with commas. Only the
-			// newly pushed value keeps its own type; the items below it are added back as strings.
-			string[] d = s.Split(new Char[] {','});
+			// Existing items are rebuilt from their display text joined with line breaks, which no
+			// item's text holds, so an item with commas such as formatted money stays one item.
+			// Only the newly pushed value keeps its own type; the items below it are added back as
+			// strings.
+			string[] d = s.Split(new Char[] {'\n'});
 
 			this.lstVariables.Items.Clear();
 			// The new value goes in first so it becomes the top. Example: with 5 and 2 already on
@@ -1139,10 +1141,18 @@ namespace ObmeVia
 
 			// Factorial only applies to positive integers.
 
+			// 20! fits in a long, but 21! does not, so a larger n throws OverflowException at once
+			// and the caller reports that as overflow. A large n would otherwise recurse all the
+			// way down, and overflow the call stack, before any multiply could be checked.
+			if (n > 20)
+			{
+				throw new OverflowException();
+			}
+
 			if (n > 1)
 			{	
-				// The checked multiply throws OverflowException once the product no longer fits in
-				// a long. 20! fits, but 21! throws, and the caller reports that as overflow.
+				// The checked multiply throws OverflowException if the product no longer fits in
+				// a long.
 				result = checked(n * Factorial(n - 1));
 			}
 
@@ -1210,7 +1220,8 @@ namespace ObmeVia
 				// Example: 6 Enter 3 / gives 2, not 0.5.
 				double result = x2 / x1;
 
-				this.lstVariables.Items.Clear();
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
 				this.PushObjectOnStack(result);
 			}
 			catch
@@ -1232,7 +1243,8 @@ namespace ObmeVia
 
 				double result = x2 * x1;
 
-				this.lstVariables.Items.Clear();
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
 				this.PushObjectOnStack(result);
 			}
 			catch
@@ -1255,7 +1267,8 @@ namespace ObmeVia
 				// Same order as divide: 10 Enter 4 - gives 6.
 				double result = x2 - x1;
 
-				this.lstVariables.Items.Clear();
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
 				this.PushObjectOnStack(result);
 			}
 			catch
@@ -1277,7 +1290,8 @@ namespace ObmeVia
 
 				double result = x2 + x1;
 
-				this.lstVariables.Items.Clear();
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
 				this.PushObjectOnStack(result);
 			}
 			catch
@@ -1301,7 +1315,8 @@ namespace ObmeVia
 				// 8.
 				double result = Math.Pow(x2, x1);
 
-				this.lstVariables.Items.Clear();
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
 				this.PushObjectOnStack(result);
 			}
 			catch
@@ -1343,12 +1358,12 @@ namespace ObmeVia
 				// The stack is left unchanged.
 				if (result >= 1)
 				{
-					// The argument is removed before the factorial is computed. If the factorial
-					// overflows, the argument is already gone and the catch shows the overflow
+					// The argument is removed only after the factorial is computed. If the
+					// factorial overflows, the argument stays and the catch shows the overflow
 					// message.
-					this.lstVariables.Items.RemoveAt(0);
-					
 					long result1 = Factorial(result);
+					
+					this.lstVariables.Items.RemoveAt(0);
 					
 					this.PushObjectOnStack(result1);
 				}
@@ -1886,8 +1901,8 @@ namespace ObmeVia
 
 			try
 			{
-				// DMS2Decimal uses the top three items, with the top passed first. The stack is
-				// then cleared and holds only the result.
+				// DMS2Decimal uses the top three items, with the top passed first. The three are
+				// then replaced by the result.
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
 
@@ -1897,8 +1912,10 @@ namespace ObmeVia
 				this.lstVariables.SelectedIndex = 2;
 				double z = Convert.ToDouble(this.lstVariables.Text);
 
-				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.DMS2Decimal(x,y,z));
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.Insert(0, Fuctions.DMS2Decimal(x,y,z));
 			}
 			catch
 			{
@@ -1911,8 +1928,7 @@ namespace ObmeVia
 
 			try
 			{
-				// The four top items are passed top first. Afterwards the stack holds only the
-				// result.
+				// The four top items are passed top first, and then replaced by the result.
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
 
@@ -1925,8 +1941,11 @@ namespace ObmeVia
 				this.lstVariables.SelectedIndex = 3;
 				double w = Convert.ToDouble(this.lstVariables.Text);
 
-				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.AngleBetweenLocations(x,y,z,w));
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.Insert(0, Fuctions.AngleBetweenLocations(x,y,z,w));
 			}
 			catch
 			{
@@ -1951,8 +1970,11 @@ namespace ObmeVia
 				this.lstVariables.SelectedIndex = 3;
 				double w = Convert.ToDouble(this.lstVariables.Text);
 
-				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.DistanceBetweenLocations(x,y,z,w));
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.RemoveAt(0);
+				this.lstVariables.Items.Insert(0, Fuctions.DistanceBetweenLocations(x,y,z,w));
 			}
 			catch
 			{
@@ -2060,7 +2082,7 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				lstVariables.Items.Clear();
@@ -2068,7 +2090,7 @@ namespace ObmeVia
 				// as strings.
 				this.lstVariables.Items.Add(Fuctions.Random());
 				
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2194,13 +2216,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(System.DateTime.Now);
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2225,13 +2247,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(System.DateTime.Today);
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2262,7 +2284,7 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
@@ -2270,7 +2292,7 @@ namespace ObmeVia
 				// date, are re-added below it.
 				this.lstVariables.Items.Add(Fuctions.ToUniversalTime(dt));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2299,13 +2321,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(Fuctions.ToLocalTime(dt));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2340,13 +2362,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(Fuctions.AddDays(dt,x));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2379,14 +2401,14 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				// The day count is negated so the same AddDays helper can subtract days.
 				this.lstVariables.Items.Add(Fuctions.AddDays(dt,-x));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2421,13 +2443,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(Fuctions.SubtractDates(dt1,dt2));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2524,13 +2546,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(Fuctions.BitwiseAnd(o1,o2));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2563,13 +2585,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(Fuctions.BitwiseOr(o1,o2));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{
@@ -2602,13 +2624,13 @@ namespace ObmeVia
 				{
 					this.lstVariables.SelectedIndex = i;
 
-					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
+					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
 				this.lstVariables.Items.Clear();
 				this.lstVariables.Items.Add(Fuctions.BitwiseExclusive(o1,o2));
 
-				string[] d = s.Split(new Char[] {','});
+				string[] d = s.Split(new Char[] {'\n'});
 
 				foreach (string v in d)
 				{

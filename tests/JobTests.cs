@@ -98,11 +98,14 @@ namespace ObmeVia.Tests
 		[TestCase("btnRaise", 216)]
 		public void TwoNumberKeysTakeSecondItemOpTop(string key, double expected)
 		{
-			Driver.Run(main, "6", "btnEnter");
+			Driver.Run(main, "1", "btnEnter");
+			Driver.Type(main, "6");
+			Driver.Press(main, "btnEnter");
 			Driver.Type(main, "3");
 			Driver.Press(main, key);
 			Assert.AreEqual(expected, Driver.TopNumber(main));
-			Assert.AreEqual(1, Driver.Stack(main).Items.Count);
+			Assert.AreEqual(2, Driver.Stack(main).Items.Count);
+			Assert.AreEqual("1", Driver.Stack(main).Items[1]);
 		}
 
 		[Test]
@@ -121,6 +124,9 @@ namespace ObmeVia.Tests
 			Assert.AreEqual(0, Driver.TopNumber(main));
 			captions = Driver.Watching(delegate { Driver.Run(main, "21", "btnFactorial"); }, new Driver.FormHandler(Driver.Close));
 			Assert.AreEqual(new string[] {"Warning"}, captions.ToArray());
+			// Far past 20!, the overflow is reported without recursing down to 1 first.
+			captions = Driver.Watching(delegate { Driver.Run(main, "100000000", "btnFactorial"); }, new Driver.FormHandler(Driver.Close));
+			Assert.AreEqual(new string[] {"Warning"}, captions.ToArray());
 		}
 
 		[Test]
@@ -135,12 +141,14 @@ namespace ObmeVia.Tests
 			Assert.AreEqual(100, Driver.TopNumber(Driver.Run(main, "2", "mnuTenToX")), 1e-12);
 			Assert.AreEqual("3/4=0.75", Driver.Top(Driver.Run(main, ".75", "mnuFindFraction")));
 
-			Driver.Run(main, "5", "btnEnter");
+			// The item below, with a comma in its text, is kept as one item.
+			Driver.Run(main, "1234.5", "mnuFormatMoney");
 			Driver.Type(main, "6");
 			Driver.Press(main, "mnuRandom");
 			double random = Driver.TopNumber(main);
 			Assert.IsTrue(random >= 0 && random < 1);
-			Assert.AreEqual("5", Driver.Stack(main).Items[1]);
+			Assert.AreEqual(2, Driver.Stack(main).Items.Count);
+			Assert.AreEqual("$1,234.50", Driver.Stack(main).Items[1]);
 			Assert.AreEqual("6", Driver.Entry(main).Text);
 		}
 
@@ -184,23 +192,30 @@ namespace ObmeVia.Tests
 			Assert.AreEqual(Math.PI, Driver.TopNumber(Driver.Run(main, "180", "mnuRadians")), 1e-12);
 			Assert.AreEqual(180, Driver.TopNumber(Driver.Run(main, "", "btnPie", "mnuDegrees")), 1e-12);
 
-			// The top item is passed first: degrees 30, minutes 15, seconds 36.
-			Driver.Run(main, "36", "btnEnter");
+			// The top item is passed first: degrees 30, minutes 15, seconds 36. The 5 below stays.
+			Driver.Run(main, "5", "btnEnter");
+			Driver.Type(main, "36");
+			Driver.Press(main, "btnEnter");
 			Driver.Type(main, "15");
 			Driver.Press(main, "btnEnter");
 			Driver.Type(main, "30");
 			Driver.Press(main, "mnuDMS2Decimal");
 			Assert.AreEqual(30.26, Driver.TopNumber(main), 1e-12);
+			Assert.AreEqual(2, Driver.Stack(main).Items.Count);
+			Assert.AreEqual("5", Driver.Stack(main).Items[1]);
 
 			// From latitude 0, longitude 0 to latitude 0, longitude 90: a quarter of the globe.
 			string[] menus = {"mnuAngleBetweenLocations", "mnuDistanceBetweenLocations"};
 			double[] expected = {Math.PI / 2, 6207.5};
 			for (int i = 0; i < menus.Length; i++)
 			{
-				Driver.Run(main, "90", "btnEnter");
+				Driver.Run(main, "5", "btnEnter");
+				Driver.Type(main, "90");
+				Driver.Press(main, "btnEnter");
 				Driver.Type(main, "0");
 				Driver.Press(main, "btnEnter", "btnEnter", "btnEnter", menus[i]);
-				Assert.AreEqual(1, Driver.Stack(main).Items.Count);
+				Assert.AreEqual(2, Driver.Stack(main).Items.Count);
+				Assert.AreEqual("5", Driver.Stack(main).Items[1]);
 				Assert.AreEqual(expected[i], Driver.TopNumber(main), 1e-9);
 			}
 		}
@@ -220,6 +235,9 @@ namespace ObmeVia.Tests
 			Assert.AreEqual(2, Driver.TopNumber(Driver.Run(main, "2.7", "mnuFloor")));
 			Assert.AreEqual(3, Driver.TopNumber(Driver.Run(main, "2.2", "mnuCeiling")));
 			Assert.AreEqual("$1,234.50", Driver.Top(Driver.Run(main, "1234.5", "mnuFormatMoney")));
+			Driver.Type(main, "7");
+			Driver.Press(main, "btnEnter");
+			Assert.AreEqual(new object[] {7.0, "$1,234.50"}, new ArrayList(Driver.Stack(main).Items).ToArray());
 		}
 
 		[Test]
