@@ -1558,8 +1558,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
 				}
 
+				string result = Fuctions.Mean(s);
 				lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.Mean(s));
+				this.lstVariables.Items.Add(result);
 			}
 			catch
 			{
@@ -1581,8 +1582,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + ",";}
 				}
 
+				string result = Fuctions.Median(s);
 				lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.Median(s));
+				this.lstVariables.Items.Add(result);
 			}
 			catch
 			{
@@ -1604,8 +1606,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")				{s = s + lstVariables.Text + ",";}
 				}
 
+				string result = Fuctions.Variance(s);
 				lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.Variance(s));
+				this.lstVariables.Items.Add(result);
 			}
 			catch
 			{
@@ -1627,9 +1630,10 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")				{s = s + lstVariables.Text + ",";}
 				}
 
+				string result = Fuctions.StandardDeviation(s);
 				lstVariables.Items.Clear();
 				
-				this.lstVariables.Items.Add(Fuctions.StandardDeviation(s));
+				this.lstVariables.Items.Add(result);
 			}
 			catch
 			{
@@ -2365,8 +2369,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
+				DateTime result = Fuctions.AddDays(dt,x);
 				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.AddDays(dt,x));
+				this.lstVariables.Items.Add(result);
 
 				string[] d = s.Split(new Char[] {'\n'});
 
@@ -2404,9 +2409,10 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
-				this.lstVariables.Items.Clear();
 				// The day count is negated so the same AddDays helper can subtract days.
-				this.lstVariables.Items.Add(Fuctions.AddDays(dt,-x));
+				DateTime result = Fuctions.AddDays(dt,-x);
+				this.lstVariables.Items.Clear();
+				this.lstVariables.Items.Add(result);
 
 				string[] d = s.Split(new Char[] {'\n'});
 
@@ -2549,8 +2555,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
+				Integer result = Fuctions.BitwiseAnd(o1,o2);
 				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.BitwiseAnd(o1,o2));
+				this.lstVariables.Items.Add(result);
 
 				string[] d = s.Split(new Char[] {'\n'});
 
@@ -2588,8 +2595,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
+				Integer result = Fuctions.BitwiseOr(o1,o2);
 				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.BitwiseOr(o1,o2));
+				this.lstVariables.Items.Add(result);
 
 				string[] d = s.Split(new Char[] {'\n'});
 
@@ -2627,8 +2635,9 @@ namespace ObmeVia
 					if (lstVariables.Text.Trim(' ') != "")					{s = s + lstVariables.Text + "\n";}
 				}
 
+				Integer result = Fuctions.BitwiseExclusive(o1,o2);
 				this.lstVariables.Items.Clear();
-				this.lstVariables.Items.Add(Fuctions.BitwiseExclusive(o1,o2));
+				this.lstVariables.Items.Add(result);
 
 				string[] d = s.Split(new Char[] {'\n'});
 

@@ -169,6 +169,12 @@ namespace ObmeVia.Tests
 				Assert.AreEqual(1, Driver.Stack(main).Items.Count, menus[i]);
 				Assert.AreEqual(expected[i], Driver.TopNumber(main), 1e-12, menus[i]);
 			}
+
+			// An item that is not a number leaves the stack as it was.
+			Driver.Run(main, ".75", "mnuFindFraction");
+			Driver.Type(main, "2");
+			Driver.Press(main, "mnuMean");
+			Assert.AreEqual(new object[] {2.0, "3/4=0.75"}, new ArrayList(Driver.Stack(main).Items).ToArray());
 		}
 
 		[Test]
@@ -258,6 +264,11 @@ namespace ObmeVia.Tests
 			Driver.Type(main, "3");
 			Driver.Press(main, "mnuDateTimeSubtractDays");
 			Assert.AreEqual(today.AddDays(-3), Driver.Top(main));
+			// A date past the year 9999 leaves the stack as it was.
+			Driver.Run(main, "", "mnuDateTimeToday");
+			Driver.Type(main, "3000000");
+			Driver.Press(main, "mnuDateTimeAddDays");
+			Assert.AreEqual(2, Driver.Stack(main).Items.Count);
 
 			// Today, today + 3 on top: the span is the top less the second item.
 			Driver.Run(main, "", "mnuDateTimeToday", "btnEnter");
@@ -288,6 +299,12 @@ namespace ObmeVia.Tests
 				Assert.AreEqual(expected[i], Driver.Top(main).ToString());
 				Assert.AreEqual(3, Driver.Stack(main).Items.Count);
 			}
+
+			// A fraction is no integer: the stack is left as it was.
+			Driver.Run(main, "12", "btnEnter");
+			Driver.Type(main, "2.5");
+			Driver.Press(main, "mnuIntegerBitwiseAnd");
+			Assert.AreEqual(2, Driver.Stack(main).Items.Count);
 		}
 
 		[Test]
