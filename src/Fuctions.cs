@@ -75,29 +75,29 @@ namespace ObmeVia
 			double med = 0;
 			string[] num = all.Split(',');
 			int count = 0;
-			ArrayList list1 = new ArrayList(count);
+			ArrayList values = new ArrayList(count);
 			
 			for (int j = 0; j < num.Length; j++)
 			{
 				if (num[j].Trim(' ') != "")
 				{
-					list1.Add(System.Convert.ToDouble(num[j]));
+					values.Add(System.Convert.ToDouble(num[j]));
 				}
 			}
 			
-			count = list1.Count;
+			count = values.Count;
 			
 			if (count > 0)
 			{		
-				list1.Sort();			
+				values.Sort();			
 				if (count % 2 == 1) 
 				{
-					med = (double) list1[count/2];
+					med = (double) values[count/2];
 				}
 				else 
 				{
-					double left = (double) list1[count/2 - 1];
-					double right = (double) list1[count/2];
+					double left = (double) values[count/2 - 1];
+					double right = (double) values[count/2];
 					med = (left + right) / 2;
 				}
 			}
@@ -113,16 +113,14 @@ namespace ObmeVia
 		/// </summary>
 		public static string Variance(string all)
 		{
-			int count = 0;
-
 			string[] num = all.Split(',');
-			ArrayList list2 = new ArrayList(count);
+			ArrayList values = new ArrayList();
 
 			for (int j = 0; j < num.Length; j++)
 			{
 				if (num[j].Trim(' ') != "")
 				{
-					list2.Add(System.Convert.ToDouble(num[j]));
+					values.Add(System.Convert.ToDouble(num[j]));
 				}
 			}
 
@@ -131,12 +129,12 @@ namespace ObmeVia
 			double mn = System.Convert.ToDouble(Mean(all));
 			double total = 0;
 			
-			for (int i = 0; i < list2.Count; i++) 
+			for (int i = 0; i < values.Count; i++) 
 			{
-				total = total + Math.Pow ((double) list2[i] - mn, 2); 
+				total = total + Math.Pow ((double) values[i] - mn, 2); 
 			}
 			
-			return System.Convert.ToString(total / list2.Count);
+			return System.Convert.ToString(total / values.Count);
 		}
 
 		/// <summary>
@@ -395,9 +393,9 @@ namespace ObmeVia
 		public static double IntegerPart(double d)
 		{
 			// Truncates toward zero: -2.7 gives -2, so FractionalPart(-2.7) gives -0.7.
-			int Positive = Math.Sign(d);
-			double test = Math.Floor(Math.Abs(d));
-			return Positive*test;
+			int sign = Math.Sign(d);
+			double magnitude = Math.Floor(Math.Abs(d));
+			return sign*magnitude;
 		}
 
 		public static double FractionalPart (double d)

@@ -137,17 +137,17 @@ namespace ObmeVia
 			// The second argument takes precedence. Decimal is used when neither argument is an
 			// Integer.
 			NumericBase theBase = NumericBase.Decimal;
-			Integer num1 = number2 as Integer;
-			if (num1 != null)
+			Integer num2 = number2 as Integer;
+			if (num2 != null)
 			{
-				theBase = num1.BaseValue;
+				theBase = num2.BaseValue;
 			}
 			else 
 			{
-				Integer num2 = number1 as Integer;
-				if (num2 != null) 
+				Integer num1 = number1 as Integer;
+				if (num1 != null) 
 				{
-					theBase = num2.BaseValue;
+					theBase = num1.BaseValue;
 				}
 			}
 			return theBase;
