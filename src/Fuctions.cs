@@ -386,7 +386,7 @@ namespace ObmeVia
 			// Next() lies in 0..int.MaxValue-1, so the result is in [0, 1). A new Random seeded
 			// from the clock is made on every call, so calls within the same tick return the same
 			// value.
-			return r1.Next()/2147483647.0;
+			return r1.Next()/(double) int.MaxValue;
 		}
 
 		//Number Operations

@@ -89,12 +89,12 @@ namespace ObmeVia
 				if (tempRemain >= 0 && tempRemain <= 9) 
 				{
 					// 0 - 9 map to '0' - '9'
-					cVal = (char) (tempRemain + (int) '0');
+					cVal = (char) (tempRemain + '0');
 				} 
 				else 
 				{
 					// 10 - 35 map to 'A' - 'Z'
-					cVal = (char) (tempRemain - 10 + (int) 'A');
+					cVal = (char) (tempRemain - 10 + 'A');
 				}
 
 				strValue = strValue.Insert(0, System.Convert.ToString(cVal) );

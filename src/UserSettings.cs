@@ -46,8 +46,7 @@ namespace ObmeVia
 		{
 			// Writes next to the executing assembly, replacing any existing file, in the system
 			// default encoding.
-			XmlTextWriter tw = new XmlTextWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + UserSettings.FILENAME, Encoding.Default);	
-			return tw;
+			return new XmlTextWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + UserSettings.FILENAME, Encoding.Default);
 		}
 
 		/// <summary>
@@ -74,8 +73,7 @@ namespace ObmeVia
 			{
 				// Any failure, including one from opening the file, is rethrown wrapped, with the
 				// original as InnerException.
-				System.ApplicationException exx = new ApplicationException("Could not save Settings", ex);
-				throw exx;
+				throw new ApplicationException("Could not save Settings", ex);
 			}
 		}
 		
@@ -115,8 +113,7 @@ namespace ObmeVia
 			catch(System.Exception)
 			{
 				// Missing or unreadable settings fall back to defaults, with Memory empty.
-				UserSettings temp = new UserSettings();
-				return temp;
+				return new UserSettings();
 			}
 		}
 

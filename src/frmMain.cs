@@ -1112,11 +1112,10 @@ namespace ObmeVia
 
 			foreach (string v in d)
 			{
-				// Empty pieces are skipped. This covers the trailing comma and any blank entries.
+				// Empty pieces are skipped. This covers the trailing line break and any blank entries.
 				if (v.Trim(' ') != "")
 				{
-					object o = Convert.ChangeType(v, TypeCode.Object, null);
-					this.lstVariables.Items.Add(o);
+					this.lstVariables.Items.Add(v);
 				}
 			}
 		}
@@ -1649,9 +1648,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.Sin(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.Sin(x);
 			}
 			catch
 			{
@@ -1666,9 +1663,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.Cos(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.Cos(x);
 			}
 			catch
 			{
@@ -1683,9 +1678,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.Tan(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.Tan(x);
 			}
 			catch
 			{
@@ -1700,9 +1693,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.ASin(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.ASin(x);
 			}
 			catch
 			{
@@ -1717,9 +1708,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.ACos(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.ACos(x);
 			}
 			catch
 			{
@@ -1734,9 +1723,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.ATan(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.ATan(x);
 			}
 			catch
 			{
@@ -1751,9 +1738,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.Cosh(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.Cosh(x);
 			}
 			catch
 			{
@@ -1768,9 +1753,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.Sinh(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.Sinh(x);
 			}
 			catch
 			{
@@ -1785,9 +1768,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.Tanh(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.Tanh(x);
 			}
 			catch
 			{
@@ -1802,9 +1783,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.ACosh (x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.ACosh(x);
 			}
 			catch
 			{
@@ -1819,9 +1798,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.ASinh(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.ASinh(x);
 			}
 			catch
 			{
@@ -1836,9 +1813,7 @@ namespace ObmeVia
 			{
 				this.lstVariables.SelectedIndex = 0;
 				double x = Convert.ToDouble(this.lstVariables.Text);
-				double r = Fuctions.ATanh(x);
-
-				this.lstVariables.Items[0] = r;
+				this.lstVariables.Items[0] = Fuctions.ATanh(x);
 			}
 			catch
 			{
@@ -2479,8 +2454,7 @@ namespace ObmeVia
 			{
 				lstVariables.SelectedIndex = 0;
 				// The top item is passed as its display text, not as a number.
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ToBinary(o);
+				lstVariables.Items[0] = Fuctions.ToBinary(lstVariables.Text);
 			}
 			catch
 			{
@@ -2494,8 +2468,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ToOctal(o);
+				lstVariables.Items[0] = Fuctions.ToOctal(lstVariables.Text);
 			}
 			catch
 			{
@@ -2509,8 +2482,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ToDecimal(o);
+				lstVariables.Items[0] = Fuctions.ToDecimal(lstVariables.Text);
 			}
 			catch
 			{
@@ -2524,8 +2496,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ToHex(o);
+				lstVariables.Items[0] = Fuctions.ToHex(lstVariables.Text);
 			}
 			catch
 			{
@@ -2661,8 +2632,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.OnesComplement(o);
+				lstVariables.Items[0] = Fuctions.OnesComplement(lstVariables.Text);
 			}
 			catch
 			{
@@ -2676,8 +2646,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.TwosComplement(o);
+				lstVariables.Items[0] = Fuctions.TwosComplement(lstVariables.Text);
 			}
 			catch
 			{
@@ -2691,8 +2660,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ShiftLeft(o);
+				lstVariables.Items[0] = Fuctions.ShiftLeft(lstVariables.Text);
 			}
 			catch
 			{
@@ -2706,8 +2674,7 @@ namespace ObmeVia
 			try
 			{
 				lstVariables.SelectedIndex = 0;
-				object o = lstVariables.Text;
-				lstVariables.Items[0] = Fuctions.ShiftRight(o);
+				lstVariables.Items[0] = Fuctions.ShiftRight(lstVariables.Text);
 			}
 			catch
 			{
