@@ -4,7 +4,7 @@ using System.Collections;
 namespace ObmeVia
 {
 	/// <summary>
-	/// Summary description for Function.
+	/// Summary description for Fuctions.
 	/// </summary>
 	public class Fuctions
 	{

@@ -8,7 +8,7 @@ using System.Text;
 namespace ObmeVia
 {
 	/// <summary>
-	/// Summary description for UserPrefrences.
+	/// Summary description for UserSettings.
 	/// </summary>
 	public class UserSettings
 	{

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ObmeVia
 {
 	/// <summary>
-	/// Summary description for welcome.
+	/// Summary description for frmWelcome.
 	/// </summary>
 	public class frmWelcome : System.Windows.Forms.Form
 	{
