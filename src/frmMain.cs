@@ -1150,8 +1150,8 @@ namespace ObmeVia
 
 			if (n > 1)
 			{	
-				// The checked multiply throws OverflowException if the product no longer fits in
-				// a long.
+				// With n at most 20 the product always fits in a long; the checked multiply stays
+				// as a guard.
 				result = checked(n * Factorial(n - 1));
 			}
 
